@@ -33,7 +33,7 @@ namespace PelmeRo
             // Font.Size is truncated to an int, so a 10.5 pt font gives a LogFont height of 10.
             lf.Height = (int)Font.Size; 
             lf.Quality = Microsoft.WindowsCE.Forms.LogFontQuality.ClearType;
-            Font = Font.FromLogFont(lf);
+            Font = new Font(lf.FaceName, lf.Height);
             _backgrBrush = new SolidBrush(BackColor);
             _quoteBrush = new SolidBrush(ForeColor);
         }
