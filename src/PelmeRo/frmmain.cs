@@ -173,7 +173,6 @@ namespace PelmeRo
             this.tbClipboard.Size = new System.Drawing.Size(0, 0);
             this.tbClipboard.TabIndex = 1414;
             this.tbClipboard.TabStop = false;
-            this.tbClipboard.Visible = false;
             // 
             // menuSend1
             // 
