@@ -38,7 +38,7 @@ namespace PelmeRo
             _quoteBrush = new SolidBrush(ForeColor);
         }
 
-        public Color AuthorColor { get; set; }
+        public Color AuthorColor { get { return _authorBrush.Color; } set { _authorBrush.Color = value; } }
 
         public ForisLib.Quote Quote
         {
