@@ -74,8 +74,9 @@ namespace PelmeRo
             SizeF quoteSize = g.MeasureString (text, Font);
             SizeF authorSize = g.MeasureString (_quote.Author, Font);
             // Centres the quote and author blocks together. Example: Height 480, quote 300, author
-            // 20 gives (480 - 300 - 20) / 2 = 80, before Top and the clip offset are added.
-            float y = (Height - quoteSize.Height - authorSize.Height )/2 + Top + pe.ClipRectangle.Top;
+            // 20 gives (480 - 300 - 20) / 2 = 80.
+            float y = (Height - quoteSize.Height - authorSize.Height )/2;
+            _quoteBrush.Color = ForeColor;
             g.DrawString( text, Font, _quoteBrush, 0, y); 
             // The 17 px gap is not part of the centring sum, so the whole block sits 8.5 px lower
             // than centred.
@@ -119,9 +120,9 @@ namespace PelmeRo
                 {
                     s = txt.Substring(0, lastPos + 1);
                     float cl = g.MeasureString(tResult.ToString() + s, font).Width;
-                    // If it fits, the next pass appends s to the line. Otherwise s is kept and
-                    // starts the next line after the flush.
-                    if ((cl < width) && (s.Length != 0)) continue;
+                    // If it fits, or the line is still empty, the next pass appends s to the line.
+                    // Otherwise s is kept and starts the next line after the flush.
+                    if ((cl < width || tResult.Length == 0) && (s.Length != 0)) continue;
                 }
                 // Drops the last character, which is the space after the line's final word.
                 result.AppendLine(tResult.ToString().Remove(tResult.Length - 1, 1));
