@@ -105,6 +105,7 @@ namespace PelmeRo
             {
                 case MenuSend.MessageType.Sms:
                     SendVia.SMS (textPole1.Quote);
+                    menuSend1_NeedHide();
                     break;
                 // The Email entry copies the quote and author, joined by one space, to the
                 // clipboard. It does not send mail.
