@@ -107,8 +107,14 @@ namespace ForisLib
             WebResponse r = request.GetResponse();
 
             DataSet ds = new DataSet();
-            ds.ReadXml(r.GetResponseStream());
-            r.Close();
+            try
+            {
+                ds.ReadXml(r.GetResponseStream());
+            }
+            finally
+            {
+                r.Close();
+            }
 
             // DataSet infers its tables from the XML. The reply must hold a quote element with
             // quoteText and quoteAuthor, and only the first row is used.
