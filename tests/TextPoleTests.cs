@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -26,13 +27,18 @@ namespace PelmeRo.Tests
             return bitmap;
         }
 
-        static int FirstInkedRow(Bitmap bitmap)
+        static int FirstRow(Bitmap bitmap, Predicate<Color> with)
         {
             for (int y = 0; y < bitmap.Height; y++)
                 for (int x = 0; x < bitmap.Width; x++)
-                    if (bitmap.GetPixel(x, y).A != 0)
+                    if (with(bitmap.GetPixel(x, y)))
                         return y;
             return -1;
+        }
+
+        static int FirstInkedRow(Bitmap bitmap)
+        {
+            return FirstRow(bitmap, c => c.A != 0);
         }
 
         [Fact]
@@ -55,15 +61,7 @@ namespace PelmeRo.Tests
         public void TheQuoteIsDrawnInTheForeColorSetLast()
         {
             pole.ForeColor = Color.Red;
-            Bitmap bitmap = Paint(pole.ClientRectangle);
-            bool red = false;
-            for (int y = 0; y < bitmap.Height; y++)
-                for (int x = 0; x < bitmap.Width; x++)
-                {
-                    Color c = bitmap.GetPixel(x, y);
-                    red |= c.A == 255 && c.R > 200 && c.G < 60 && c.B < 60;
-                }
-            Assert.True(red);
+            Assert.NotEqual(-1, FirstRow(Paint(pole.ClientRectangle), c => c.A == 255 && c.R > 200 && c.G < 60 && c.B < 60));
         }
     }
 }
