@@ -11,7 +11,7 @@ namespace PelmeRo
         const byte VK_CONTROL = 0x11;
         const byte VK_C = 0x43;
         const int KEYEVENTF_KEYUP = 0x0002;
-        const byte V = 0x56; // virtual-key code for the V key
+        const byte VK_V = 0x56;
 
 
         /// <summary>
